@@ -149,6 +149,20 @@ namespace EZCalc
 
         }
 
+        /// <summary>
+        /// Lets the EZ-Calc Functions group follow Excel: each workbook or sheet that comes into
+        /// view re-checks it, and closing the last workbook hides it.
+        /// </summary>
+        private void ApplyGlobalEventHandlers()
+        {
+            Microsoft.Office.Interop.Excel.Application app = Globals.ThisAddIn.Application;
+            app.WorkbookActivate += new Microsoft.Office.Interop.Excel.AppEvents_WorkbookActivateEventHandler(WorkbookActivate);
+            app.SheetActivate += new Microsoft.Office.Interop.Excel.AppEvents_SheetActivateEventHandler(SheetChange);
+            app.WorkbookOpen += new Microsoft.Office.Interop.Excel.AppEvents_WorkbookOpenEventHandler(BookChange);
+            app.NewWorkbook += new Microsoft.Office.Interop.Excel.AppEvents_NewWorkbookEventHandler(BookChange);
+            app.WorkbookBeforeClose += new Microsoft.Office.Interop.Excel.AppEvents_WorkbookBeforeCloseEventHandler(BeforeBookClose);
+        }
+
 
         /// <summary>
         /// Its signature matches Excel's workbook-activate event. It ignores wb and re-evaluates
