@@ -37,11 +37,9 @@ namespace ExcelHost
                 }
                 for (; macrosSeen < excel.MacrosRun.Count; macrosSeen++)
                     Console.WriteLine("  macro ran: " + excel.MacrosRun[macrosSeen]);
-                foreach (OfficeRibbon ribbon in ribbons)
-                    foreach (RibbonTab tab in ribbon.Tabs)
-                        foreach (RibbonGroup group in tab.Groups)
-                            if (group.Name == "group1")
-                                Console.WriteLine("  " + group.Label + ": " + (group.Visible ? "shown" : "hidden"));
+                foreach (RibbonGroup group in Groups(ribbons))
+                    if (group.Name == "group1")
+                        Console.WriteLine("  " + group.Label + ": " + (group.Visible ? "shown" : "hidden"));
             }
             return 0;
         }
@@ -73,24 +71,31 @@ namespace ExcelHost
                     active.Close();
                     return;
             }
+            foreach (RibbonGroup group in Groups(ribbons))
+                foreach (RibbonControl control in Controls(group.Items))
+                {
+                    if (control.Name != arg)
+                        continue;
+                    if (!group.Visible || !control.Enabled)
+                    {
+                        Console.WriteLine("  " + control.Label + " can't be clicked: " + (group.Visible ? "it is disabled" : group.Label + " is hidden"));
+                        return;
+                    }
+                    control.PerformClick();
+                    if (control is RibbonCheckBox)
+                        Console.WriteLine("  " + control.Label + ": " + (((RibbonCheckBox)control).Checked ? "checked" : "unchecked"));
+                    return;
+                }
+            Console.WriteLine("  no such control or command");
+        }
+
+        /// <summary>The groups of every tab of every ribbon.</summary>
+        private static IEnumerable<RibbonGroup> Groups(RibbonReadOnlyCollection ribbons)
+        {
             foreach (OfficeRibbon ribbon in ribbons)
                 foreach (RibbonTab tab in ribbon.Tabs)
                     foreach (RibbonGroup group in tab.Groups)
-                        foreach (RibbonControl control in Controls(group.Items))
-                        {
-                            if (control.Name != arg)
-                                continue;
-                            if (!group.Visible || !control.Enabled)
-                            {
-                                Console.WriteLine("  " + control.Label + " can't be clicked: " + (group.Visible ? "it is disabled" : group.Label + " is hidden"));
-                                return;
-                            }
-                            control.PerformClick();
-                            if (control is RibbonCheckBox)
-                                Console.WriteLine("  " + control.Label + ": " + (((RibbonCheckBox)control).Checked ? "checked" : "unchecked"));
-                            return;
-                        }
-            Console.WriteLine("  no such control or command");
+                        yield return group;
         }
 
         /// <summary>The controls of a group, with those inside its menus.</summary>

@@ -207,7 +207,7 @@ namespace EZCalc.Tests
             Ribbon1 ribbon = Start();
             Assert.False(ribbon.PrintGridlines.Checked);
             ribbon.ViewGridLines.PerformClick();
-            Assert.False(((RibbonCheckBox)Control(Start(), "ViewGridLines")).Checked);
+            Assert.False(Start().ViewGridLines.Checked);
         }
     }
 }
