@@ -178,8 +178,8 @@ namespace EZCalc
         /// <summary>
         /// The ws1 argument is ignored. The active sheet is read again, so the result depends only
         /// on what Excel shows now. If the active sheet is not a Worksheet (for example a chart
-        /// sheet), the cast gives null. The UsedRange access then throws, and the empty catch
-        /// leaves MenuVisible true.
+        /// sheet), the cast gives null. The UsedRange access then throws, and the catch hides the
+        /// group, as there is no worksheet data to act on.
         /// </summary>
         private void SheetChange(object ws1)
         {
@@ -199,6 +199,7 @@ namespace EZCalc
             }
             catch
             {
+                MenuVisible = false;
             }
 
             // Visibility is always assigned, even when the check threw, so each call fully decides
