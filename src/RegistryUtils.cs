@@ -23,13 +23,13 @@ namespace EZCalc
 
         public static string ReadRegKey(string name)
         {
-            return ReadRegKy("", name);
+            return ReadRegKey("", name);
         }
 
         /// <summary>
         /// Reads a value of Software\EZCalc\subKey, or of Software\EZCalc itself when subKey is "".
         /// </summary>
-        public static string ReadRegKy(string subKey, string name)
+        public static string ReadRegKey(string subKey, string name)
         {
             string path = subKey == "" ? EZCalcKey : EZCalcKey + @"\" + subKey;
             using (RegistryKey key = hive.OpenSubKey(path))

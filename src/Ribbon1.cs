@@ -86,7 +86,7 @@ namespace EZCalc
             app.ScreenUpdating = true;
 
             // Run full xla if not registered
-            string startupfol = RegistryUtils.ReadRegKy("", "StartUpExcel");
+            string startupfol = RegistryUtils.ReadRegKey("", "StartUpExcel");
             // The path is built by plain concatenation. If the registry value already ends in a
             // backslash, the path will contain two of them.
             string startupexcel = startupfol + @"\" + XLA + ".xla";
