@@ -171,8 +171,7 @@ namespace EZCalc
         private void WorkbookActivate(Microsoft.Office.Interop.Excel.Workbook wb)
         {
             Microsoft.Office.Interop.Excel.Application Excel = Globals.ThisAddIn.Application;
-            Microsoft.Office.Interop.Excel.Worksheet ws1 = Excel.ActiveSheet as Microsoft.Office.Interop.Excel.Worksheet;
-            SheetChange(ws1);
+            SheetChange(Excel.ActiveSheet);
         }
 
         /// <summary>
@@ -241,8 +240,7 @@ namespace EZCalc
             try
             {
                 Microsoft.Office.Interop.Excel.Application Excel = Globals.ThisAddIn.Application;
-                int cnt = Excel.Workbooks.Count;
-                if (cnt == 1)
+                if (Excel.Workbooks.Count == 1)
                 {
                     this.group1.Visible = false;
                 }
